@@ -1,0 +1,48 @@
+using UnityEngine;
+
+public class SetRenderQueue : MonoBehaviour
+{
+    /// <summary>
+    /// The queue value forced onto this object's material every frame.
+    /// </summary>
+    public int renderQueue = 0;
+    Material mMat = null;
+    Renderer ren = null;
+
+    // Use this for initialization
+    void Start()
+    {
+        // Falls back to a particle system's renderer when there is no plain renderer.
+        ren = renderer;
+        if( ren == null)
+        {
+            ParticleSystem s = GetComponent<ParticleSystem>();
+            if( s != null)
+            {
+                ren = s.renderer;
+            }
+        }
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (ren != null)
+        {
+            // A new material is created every frame from the shared one.
+            mMat = new Material(ren.sharedMaterial);
+            mMat.renderQueue = renderQueue;
+            ren.material = mMat;
+        }
+    }
+
+    void OnDestroy()
+    {
+        if (mMat != null)
+        {
+          // Only the last created material is destroyed here.
+          Object.Destroy(mMat);
+        }
+    }
+}
