@@ -63,15 +63,14 @@ public class FBPostScreenShot : MonoBehaviour
 	
 	
 	
-	/// <summary>
-	/// A capture starts here even when login was just requested, so logging in can trigger a second
-	/// post.
-	/// </summary>
 	void OnClick(){
 		if (!FB.IsLoggedIn)
 		{
 			FB.Login("email,publish_actions", LoginCallback);
 		}
-		StartCoroutine(TakeScreenshotAndShare());
+		else
+		{
+			StartCoroutine(TakeScreenshotAndShare());
+		}
 	}
 }
