@@ -14,7 +14,7 @@ public class Host {
 	const float Frame = 1 / 32f;
 
 	static readonly string[] screens = {
-		"Platform0", "Platform1", "Platform2", "Platform2/Next", "Platform3", "Platform4", "Platform4/AddOnPicker",
+		"Platform0", "Platform0/BtnMusic/MusicOff", "Platform1", "Platform2", "Platform2/Next", "Platform3", "Platform4", "Platform4/AddOnPicker",
 		"Platform4/BGPicker", "Platform4/WrapperPicker", "Final", "Final/FinalButtons", "StoreScreen", "PrivacyPolicy"
 	};
 
