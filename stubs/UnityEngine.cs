@@ -5,6 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using BigGustave;
 
@@ -105,11 +106,8 @@ namespace UnityEngine
 		// Awake and OnEnable, or OnDisable, on every script below this object as it turns on or off.
 		void Activated (bool on)
 		{
-			foreach (Component component in components.ToArray ()) {
-				MonoBehaviour script = component as MonoBehaviour;
-				if (script != null)
-					script.Activated (on);
-			}
+			foreach (MonoBehaviour script in components.OfType<MonoBehaviour> ().ToArray ())
+				script.Activated (on);
 			foreach (Transform child in transform.children.ToArray ())
 				if (child.gameObject.activeSelf)
 					child.gameObject.Activated (on);
@@ -118,11 +116,9 @@ namespace UnityEngine
 		public void SendMessage (string methodName, object value = null)
 		{
 			bool received = false;
-			foreach (Component component in components.ToArray ()) {
-				MonoBehaviour script = component as MonoBehaviour;
-				if (script != null && script.Call (methodName, value))
+			foreach (MonoBehaviour script in components.OfType<MonoBehaviour> ().ToArray ())
+				if (script.Call (methodName, value))
 					received = true;
-			}
 			if (!received)
 				Debug.Log ("SendMessage " + methodName + " has no receiver!");
 		}
@@ -247,11 +243,7 @@ namespace UnityEngine
 			List<MonoBehaviour> scripts = new List<MonoBehaviour> ();
 			foreach (GameObject obj in GameObject.scene.ToArray ())
 				if (obj.activeInHierarchy)
-					foreach (Component component in obj.components) {
-						MonoBehaviour script = component as MonoBehaviour;
-						if (script != null && script.enabled)
-							scripts.Add (script);
-					}
+					scripts.AddRange (obj.components.OfType<MonoBehaviour> ().Where (script => script.enabled));
 			foreach (MonoBehaviour script in scripts)
 				if (script != null && !script.started) {
 					script.started = true;
