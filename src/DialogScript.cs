@@ -21,7 +21,7 @@ public class DialogScript : MonoBehaviour {
 	public static DialogScript Instance {
 		get {
 			if (instance == null) {
-				instance = new DialogScript();
+				instance = new GameObject("DialogScript").AddComponent<DialogScript>();
 			}
 			return instance;
 		}

@@ -23,6 +23,7 @@ public class FBPostScreenShot : MonoBehaviour
 		
 		// Encode texture into PNG
 		byte[] screenshot = tex.EncodeToPNG();
+		Destroy(tex);
 		
 		
 		/* *** SHARE ON FACEBOOK *** */
@@ -55,7 +56,7 @@ public class FBPostScreenShot : MonoBehaviour
 	
 	void CallbackPicture(FBResult res)
 	{
-		if(res != null)
+		if(res != null && res.Error == null)
 			Debug.Log("Picture Posted");
 	}
 	

@@ -30,8 +30,9 @@ public class SetRenderQueue : MonoBehaviour
     {
         if (ren != null)
         {
-            // A new material is created every frame from the shared one.
-            mMat = new Material(ren.sharedMaterial);
+            // The copy of the shared material is made once; its queue is forced every frame.
+            if (mMat == null)
+                mMat = new Material(ren.sharedMaterial);
             mMat.renderQueue = renderQueue;
             ren.material = mMat;
         }
@@ -41,7 +42,7 @@ public class SetRenderQueue : MonoBehaviour
     {
         if (mMat != null)
         {
-          // Only the last created material is destroyed here.
+          // The copy is destroyed with this object.
           Object.Destroy(mMat);
         }
     }

@@ -37,11 +37,11 @@ public class ScreenTests : GameTest {
 	}
 
 	[Fact]
-	public void TheRendererGetsAFreshCopyWithTheQueueEachFrameDestroyedWithTheScript () {
+	public void TheRendererKeepsOneCopyWithTheQueueEachFrameDestroyedWithTheScript () {
 		Renderer renderer = game ["RenderQueue"].GetComponent<Renderer> ();
 		Material first = renderer.material;
 		game.Run ("wait 0.1");
-		Assert.NotSame (first, renderer.material);
+		Assert.Same (first, renderer.material);
 		Assert.NotSame (renderer.sharedMaterial, renderer.material);
 		Assert.Equal (3000, renderer.material.renderQueue);
 		Assert.Equal (0, renderer.sharedMaterial.renderQueue);
