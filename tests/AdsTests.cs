@@ -1,6 +1,6 @@
 using Xunit;
 
-// Jobs 14 to 17: AppLovin, RevMob's popup, Chartboost's interstitial and more games.
+// AppLovin, RevMob's popup, Chartboost's interstitial and more games.
 public class AdsTests : GameTest {
 
 	[Fact]

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
-// Job 18: EquipItems and EquipRandomItem.
+// EquipItems and EquipRandomItem.
 public class InventoryTests : GameTest {
 
 	InvEquipment Knight {

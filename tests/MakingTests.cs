@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 6: the making flow, sugar, the candy on the machine, sticks, decorating and the locks.
+// The making flow, sugar, the candy on the machine, sticks, decorating and the locks.
 public class MakingTests : GameTest {
 
 	[Fact]

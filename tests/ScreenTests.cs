@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 9, 10 and 19: music, the home screens and the render queue.
+// Music, the home screens and the render queue.
 public class ScreenTests : GameTest {
 
 	[Fact]

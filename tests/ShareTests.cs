@@ -6,7 +6,7 @@ using Facebook;
 using UnityEngine;
 using Xunit;
 
-// Jobs 11 to 13: the photo, the email and the Facebook share of the final screen.
+// The photo, the email and the Facebook share of the final screen.
 public class ShareTests : GameTest {
 
 	// Taps the button, checks the buttons hide, runs three seconds of frames, and returns what the Java side got.

@@ -1,7 +1,7 @@
 using System.Linq;
 using Xunit;
 
-// Jobs 7 and 8: the store's purchases and restore through billing, the listener's unlocks, and the alert.
+// The store's purchases and restore through billing, the listener's unlocks, and the alert.
 public class StoreTests : GameTest {
 
 	string[] ActiveLocks () {
